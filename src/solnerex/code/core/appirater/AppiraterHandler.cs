@@ -13,30 +13,37 @@ namespace solnerex.core.appirater
 		#region INTERFACE
 		static private void _PopRateAppRequest(string locStrings)
 		{
+			Appirater.PopRateAppRequest();
 		}
 
 		static private void _ForcePopRateApp(string locStrings)
 		{
+			Appirater.ForcePopRateApp();
 		}
 
 		static private void _RemindUserLater()
 		{
+			Appirater.RemindUserLater();
 		}
 
 		static private void _ResetUserRateAppStatus()
 		{
+			Appirater.ResetUserRateAppStatus();
 		}
 
 		static private void _MarkSignificantEvent(string locStrings, IntPrefDefinition prefDefinition)
 		{
+			Appirater.MarkSignificantEvent(prefDefinition.Value);
 		}
 
 		static private void _SetupAppiraterText(string header, string body, string rateTheAppButton, string remindMeLaterButton, string rejectButton)
 		{
+			Appirater.SetTexts(header, body, rateTheAppButton, remindMeLaterButton, rejectButton);
 		}
 
 		static private void _UpdateAppiraterText(string header, string body, string rateTheAppButton, string remindMeLaterButton, string rejectButton)
 		{
+			Appirater.SetTexts(header, body, rateTheAppButton, remindMeLaterButton, rejectButton);
 		}
 		#endregion
 
